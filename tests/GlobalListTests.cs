@@ -43,9 +43,8 @@ public class GlobalListTests
     [Fact]
     public void EventArgsHandKeyAndActionToHandler()
     {
-        EventHandler<WndProcClassEventArgs> handler = null;
         WndProcClassEventArgs seen = null;
-        handler += (sender, e) => seen = e;
+        EventHandler<WndProcClassEventArgs> handler = (sender, e) => seen = e;
         handler(this, new WndProcClassEventArgs(81, 3));
         Assert.Equal(81, seen.KeyPressed);
         Assert.Equal(3, seen.ActionData);
